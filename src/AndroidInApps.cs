@@ -79,7 +79,10 @@ public class AndroidInApps : MonoBehaviour
 
     void checkLocks()
     {
-      
+        if (PlayerPrefs.GetInt("TotalLevelsUnlocked") < 1)
+        {
+            PlayerPrefs.SetInt("TotalLevelsUnlocked", 1);
+        }
     }	
 
 }

@@ -68,6 +68,10 @@ public class ButtonActions : MonoBehaviour {
     {
         GameObject Levels = GameObject.Find("Levels");
         Debug.Log("xval=" + Levels.transform.localPosition.x);
+        if (Levels.transform.localPosition.x == -400)
+        {
+            iTween.MoveBy(Levels,iTween.Hash("x",400,"time",0.5f,"easetype",iTween.EaseType.linear));
+        }
 
     }
     public void Level1()
@@ -121,6 +125,8 @@ public class ButtonActions : MonoBehaviour {
 
     public void Restore()
     {
+        string[] skus = { "com.x.robot.vs.shark.attack.games.noads", "com.x.robot.vs.shark.attack.games.unlocklevels" };
+        GoogleIAB.queryInventory(skus);
         Debug.Log("Restore here");
     }
 

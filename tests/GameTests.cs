@@ -54,6 +54,8 @@ public class GameTests
     {
         Assert.Equal(-400, LevelsAfter("LvlSelNext"));
         Assert.Equal(-400, LevelsAfter("LvlSelNext", "LvlSelNext"));
+        Assert.Equal(0, LevelsAfter("LvlSelNext", "LvlSelPrev"));
+        Assert.Equal(0, LevelsAfter("LvlSelPrev"));
     }
 
     [Fact]
@@ -61,7 +63,7 @@ public class GameTests
     {
         Play("NoAds", "UnlockAllLevels");
         Assert.Equal(0, PlayerPrefs.GetInt("NoAdsBuy"));
-        Assert.Equal(0, PlayerPrefs.GetInt("TotalLevelsUnlocked"));
+        Assert.Equal(1, PlayerPrefs.GetInt("TotalLevelsUnlocked"));
         GoogleIAB.paid = true;
         Assert.Equal("Level5", Play("NoAds", "UnlockAllLevels", "Level5"));
         Assert.Equal(1, PlayerPrefs.GetInt("NoAdsBuy"));
@@ -69,12 +71,22 @@ public class GameTests
     }
 
     [Fact]
-    public void OwnedPurchasesComeBackOnANewStart()
+    public void FirstStartUnlocksLevel1()
+    {
+        Play();
+        Assert.Equal(1, PlayerPrefs.GetInt("TotalLevelsUnlocked"));
+    }
+
+    [Fact]
+    public void OwnedPurchasesComeBackOnANewStartAndOnRestore()
     {
         GoogleIAB.paid = true;
-        Play("NoAds");
+        Play("UnlockAllLevels", "NoAds");
         PlayerPrefs.DeleteAll();
         Play();
+        Assert.Equal(5, PlayerPrefs.GetInt("TotalLevelsUnlocked"));
+        PlayerPrefs.DeleteAll();
+        Program.Press("Restore");
         Assert.Equal(1, PlayerPrefs.GetInt("NoAdsBuy"));
     }
 
