@@ -7,6 +7,7 @@ using Prime31;
 public class AndroidInApps : MonoBehaviour
 {
     public static AndroidInApps obj;
+    public static string[] skus = { "com.x.robot.vs.shark.attack.games.noads", "com.x.robot.vs.shark.attack.games.unlocklevels" };
     // Use this for initialization 
     void Start ()
     {
@@ -17,7 +18,6 @@ public class AndroidInApps : MonoBehaviour
         GoogleIABManager.purchaseFailedEvent += purchaseFailedEvent;
         GoogleIABManager.queryInventorySucceededEvent += queryInventorySucceededEvent;
         GoogleIABManager.queryInventoryFailedEvent += queryInventoryFailedEvent;
-        string[] skus = { "com.x.robot.vs.shark.attack.games.noads", "com.x.robot.vs.shark.attack.games.unlocklevels" };
         GoogleIAB.queryInventory(skus);
         // Check any locks
         checkLocks();
@@ -42,7 +42,6 @@ public class AndroidInApps : MonoBehaviour
 
     void purchaseFailedEvent(string error, int errorcode)
     {
-        string[] skus = { "com.x.robot.vs.shark.attack.games.noads", "com.x.robot.vs.shark.attack.games.unlocklevels" };
         GoogleIAB.queryInventory(skus);
 
     }

@@ -125,8 +125,7 @@ public class ButtonActions : MonoBehaviour {
 
     public void Restore()
     {
-        string[] skus = { "com.x.robot.vs.shark.attack.games.noads", "com.x.robot.vs.shark.attack.games.unlocklevels" };
-        GoogleIAB.queryInventory(skus);
+        GoogleIAB.queryInventory(AndroidInApps.skus);
         Debug.Log("Restore here");
     }
 
